@@ -1,0 +1,7 @@
+namespace ScheMe
+{
+    public partial class Default
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

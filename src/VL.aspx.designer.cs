@@ -1,0 +1,9 @@
+namespace ScheMe
+{
+    public partial class VL
+    {
+        protected global::System.Web.UI.WebControls.FormView frmView;
+
+        protected global::System.Web.UI.WebControls.ObjectDataSource ods;
+    }
+}

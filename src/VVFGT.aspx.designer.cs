@@ -1,0 +1,8 @@
+namespace ScheMe
+{
+    public partial class VVFGT
+    {
+        protected global::System.Web.UI.WebControls.FormView frmView;
+        protected global::System.Web.UI.WebControls.ObjectDataSource ods;
+    }
+}

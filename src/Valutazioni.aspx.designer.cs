@@ -1,0 +1,7 @@
+namespace ScheMe
+{
+    public partial class Valutazioni
+    {
+        protected global::ScheMe.WebUserControls.mod_ElencoVisitePaziente ElencoVisite;
+    }
+}

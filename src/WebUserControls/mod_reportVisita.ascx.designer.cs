@@ -1,0 +1,7 @@
+namespace ScheMe.WebUserControls
+{
+    public partial class mod_reportVisita
+    {
+        protected global::Microsoft.Reporting.WebForms.ReportViewer RepVisita;
+    }
+}
