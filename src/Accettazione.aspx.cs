@@ -1,5 +1,5 @@
-using SteamWare;
-using SteamWare.memLayer;
+using CyraVo;
+using CyraVo.memLayer;
 using ScheMe_Data;
 using System;
 using System.Web;

@@ -1,4 +1,4 @@
-using SteamWare;
+using CyraVo;
 using ScheMe_Data;
 using System;
 using System.Collections.Generic;
@@ -6,8 +6,8 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using SteamWare.memLayer;
-using SteamWare.logger;
+using CyraVo.memLayer;
+using CyraVo.logger;
 
 namespace ScheMe
 {

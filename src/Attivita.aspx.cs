@@ -1,4 +1,4 @@
-using SteamWare;
+using CyraVo;
 using System;
 using System.Web;
 using System.Web.Security;
@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 
-using SteamWare.memLayer;
+using CyraVo.memLayer;
 using ScheMe_Data;
 
 namespace ScheMe

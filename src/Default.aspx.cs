@@ -1,5 +1,5 @@
-using SteamWare;
-using SteamWare.devicesAuthProxy;
+using CyraVo;
+using static CyraVo.devicesAuthProxy;
 using System;
 using System.Web;
 using System.Web.UI;

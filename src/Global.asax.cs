@@ -3,7 +3,7 @@ using System.Web;
 using System.Web.SessionState;
 using System.Web.Routing;
 using System.Web.Optimization;
-using SteamWare;
+using CyraVo;
 
 namespace ScheMe
 {

@@ -1,10 +1,10 @@
-using SteamWare;
+using CyraVo;
 using System;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using SteamWare.memLayer;
+using CyraVo.memLayer;
 
 namespace ScheMe
 {
@@ -13,7 +13,7 @@ namespace ScheMe
         protected void Page_Load(object sender, EventArgs e)
         {
             // footer visibile se autenticato oppure con auto-auth fuori dalla pagina Unauth
-            if ((Page.User.Identity.IsAuthenticated || SteamWare.user_std.UtSn.isAuth) || (ML.confReadBool("AutoAuth") && !Request.Url.LocalPath.Split('/').Last().Equals("Unauth")))
+            if ((Page.User.Identity.IsAuthenticated || CyraVo.user_std.UtSn.isAuth) || (ML.confReadBool("AutoAuth") && !Request.Url.LocalPath.Split('/').Last().Equals("Unauth")))
             {
                 // abilita display footer...
                 mod_footer.Visible = true;

@@ -1,4 +1,4 @@
-using SteamWare;
+using CyraVo;
 using System;
 using System.Web;
 using System.Web.UI;

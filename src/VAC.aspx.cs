@@ -15,7 +15,7 @@ namespace ScheMe
     /// <summary>
     /// View abitudini al Consumo
     /// </summary>
-    public partial class VAC : SteamWare.UserPage
+    public partial class VAC : CyraVo.UserPage
     {
         
         /// <summary>

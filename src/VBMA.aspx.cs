@@ -1,11 +1,11 @@
-using SteamWare;
+using CyraVo;
 using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
-using SteamWare.memLayer;
+using CyraVo.memLayer;
 
 namespace ScheMe
 {

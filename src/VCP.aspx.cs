@@ -15,7 +15,7 @@ namespace ScheMe
     /// <summary>
     /// View Consumo Pasti
     /// </summary>
-    public partial class VCP : SteamWare.UserPage
+    public partial class VCP : CyraVo.UserPage
     {
         /// <summary>
         /// Runs only on the first request, so a postback keeps the current mode. A missing, empty

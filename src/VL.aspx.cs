@@ -4,11 +4,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
-using SteamWare.memLayer;
+using CyraVo.memLayer;
 
 namespace ScheMe
 {
-    public partial class VL : SteamWare.UserPage
+    public partial class VL : CyraVo.UserPage
     {
         protected void Page_Load(object sender, EventArgs e)
         {

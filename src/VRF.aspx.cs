@@ -1,12 +1,12 @@
-using SteamWare;
+using CyraVo;
 using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
-using SteamWare.memLayer;
-using SteamWare.logger;
+using CyraVo.memLayer;
+using CyraVo.logger;
 
 namespace ScheMe
 {

@@ -15,7 +15,7 @@ namespace ScheMe
     /// <summary>
     /// View Stili di Vita
     /// </summary>
-    public partial class VSV : SteamWare.UserPage
+    public partial class VSV : CyraVo.UserPage
     {
         /// <summary>
         /// Runs only on the first request, so postbacks keep the chosen mode. A missing, empty or

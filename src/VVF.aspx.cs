@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 
 namespace ScheMe
 {
-    public class VVF : SteamWare.UserPage
+    public class VVF : CyraVo.UserPage
     {
             protected void Page_Load(object sender, EventArgs e)
             {

@@ -6,14 +6,14 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using ScheMe_Data;
-using SteamWare;
+using CyraVo;
 
 namespace ScheMe
 {
     /// <summary>
     /// View Valutazione della persona
     /// </summary>
-    public partial class VVFAnz : SteamWare.UserPage
+    public partial class VVFAnz : CyraVo.UserPage
     {
 
         #region helpers + ctrl events
@@ -21,7 +21,7 @@ namespace ScheMe
         /// <summary>
         /// Patient key read from session; every prefill below depends on it.
         /// </summary>
-        private int idxPaziente { get { return memLayer.ML.IntSessionObj("IdxPaziente"); } }
+        private int idxPaziente { get { return CyraVo.memLayer.ML.IntSessionObj("IdxPaziente"); } }
 
         /// <summary>
         /// Runs only on the first request, so postbacks keep the chosen mode. A missing, empty or

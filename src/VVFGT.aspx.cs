@@ -15,7 +15,7 @@ namespace ScheMe
     /// <summary>
     /// View Pazienti
     /// </summary>
-    public partial class VVFGT : SteamWare.UserPage
+    public partial class VVFGT : CyraVo.UserPage
     {
         protected void Page_Load(object sender, EventArgs e)
         {

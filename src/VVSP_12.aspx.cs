@@ -4,12 +4,12 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
-using SteamWare.memLayer;
+using CyraVo.memLayer;
 using ScheMe_Data;
 
 namespace ScheMe
 {
-    public partial class VVSP_12 : SteamWare.UserPage
+    public partial class VVSP_12 : CyraVo.UserPage
     {
         /// <summary>
         /// Proprietà --> idx paziente corrente

@@ -3,8 +3,8 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using ScheMe_Data;
-using SteamWare.memLayer;
-using SteamWare.logger;
+using CyraVo.memLayer;
+using CyraVo.logger;
 
 namespace ScheMe
 {
