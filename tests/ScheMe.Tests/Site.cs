@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 
 namespace ScheMe.Tests;
 
@@ -66,12 +67,7 @@ public sealed class Site : IDisposable
         Directory.Delete(Root, true);
     }
 
-    private static string FindRepo()
-    {
-        var dir = new DirectoryInfo(AppContext.BaseDirectory);
-        while (!File.Exists(Path.Combine(dir.FullName, "start.sh"))) dir = dir.Parent;
-        return dir.FullName;
-    }
+    private static string FindRepo([CallerFilePath] string source = "") => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", ".."));
 
     private static void Copy(string from, string to)
     {
