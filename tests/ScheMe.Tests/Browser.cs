@@ -76,6 +76,15 @@ public sealed class Browser
         return Post(("__EVENTTARGET", m.Groups[1].Value), ("__EVENTARGUMENT", m.Groups[2].Value));
     }
 
+    /// <summary>Chooses a new patient (height 1.8, weight 75.5) on Accettazione as a user does; returns its IdxPaziente.</summary>
+    public int ChoosePatient()
+    {
+        string surname = "P" + Guid.NewGuid().ToString("N")[..10];
+        site.Sql($"INSERT INTO AnagPazienti (Cognome, Nome, DataNasc, Altezza, Peso) VALUES ('{surname}', 'Test', '1980-01-02 00:00:00', 1.8, 75.5)");
+        Get("Accettazione").Post(("ctl00$MainContent$txtSearch", surname)).Click(this["lbtnSel_0"]);
+        return int.Parse(site.Sql($"SELECT IdxPaziente FROM AnagPazienti WHERE Cognome = '{surname}'"));
+    }
+
     private Browser Send(HttpRequestMessage request)
     {
         Response = http.SendAsync(request).Result;
