@@ -11,6 +11,22 @@ namespace ScheMe
     /// </summary>
     public class GridViewComandi : GridView
     {
+        // come ASP.NET, ignora i cambi della sorgente dati durante la propria select (Mono rilegherebbe la griglia
+        // dentro la select: una SessionParameter valutata la prima volta rompe le DataKeys)
+        private bool inSelect;
+
+        protected override void PerformSelect()
+        {
+            inSelect = true;
+            try { base.PerformSelect(); }
+            finally { inSelect = false; }
+        }
+
+        protected override void OnDataSourceViewChanged(object sender, EventArgs e)
+        {
+            if (!inSelect) base.OnDataSourceViewChanged(sender, e);
+        }
+
         protected override bool OnBubbleEvent(object source, EventArgs e)
         {
             GridViewCommandEventArgs args = e as GridViewCommandEventArgs;
@@ -18,7 +34,7 @@ namespace ScheMe
             GridViewRow riga = pulsante == null ? null : pulsante.NamingContainer as GridViewRow;
             int indice;
             if (riga != null && args.CommandName == DataControlCommands.SelectCommandName
-                && !int.TryParse(Convert.ToString(args.CommandArgument), out indice))
+                && !int.TryParse(Convert.ToString(args.CommandArgument), System.Globalization.NumberStyles.None, null, out indice))
             {
                 OnRowCommand(args);
                 SelectRow(riga.RowIndex);
