@@ -154,7 +154,7 @@ namespace ScheMe
 
         protected void frmView_ModeChanged(object sender, EventArgs e)
         {
-            if (frmView.CurrentMode == FormViewMode.ReadOnly)
+            if (frmView.CurrentMode == FormViewMode.ReadOnly && !Response.IsRequestBeingRedirected)
             {
                 Response.Redirect("Accettazione");
             }
