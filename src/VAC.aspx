@@ -1,4 +1,4 @@
-<%@ Page Title="Abitudini e fattori di rischio" Language="C#" MasterPageFile="~/BootStrap.master" Inherits="ScheMe.VAC" %>
+<%@ Page Title="Abitudini e fattori di rischio" Language="C#" MasterPageFile="~/BootStrap.master" AutoEventWireup="true" CodeBehind="VAC.aspx.cs" Inherits="ScheMe.VAC" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Abitudini e fattori di rischio</h2>
 <asp:FormView ID="frmView" runat="server" DataKeyNames="IdxPaziente,DataVisita" DataSourceID="ods" OnModeChanged="frmView_ModeChanged" OnModeChanging="frmView_ModeChanging">

@@ -1,4 +1,4 @@
-<%@ Page Title="Placche vascolari" Language="C#" MasterPageFile="~/BootStrap.master" Inherits="ScheMe.VCP" %>
+<%@ Page Title="Placche vascolari" Language="C#" MasterPageFile="~/BootStrap.master" AutoEventWireup="true" CodeBehind="VCP.aspx.cs" Inherits="ScheMe.VCP" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Placche vascolari</h2>
 <asp:FormView ID="frmView" runat="server" DataKeyNames="IdxPaziente,DataVisita" DataSourceID="ods" OnModeChanged="frmView_ModeChanged" OnModeChanging="frmView_ModeChanging">

@@ -1,4 +1,4 @@
-<%@ Page Title="Stili di vita" Language="C#" MasterPageFile="~/BootStrap.master" Inherits="ScheMe.VSV" %>
+<%@ Page Title="Stili di vita" Language="C#" MasterPageFile="~/BootStrap.master" AutoEventWireup="true" CodeBehind="VSV.aspx.cs" Inherits="ScheMe.VSV" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Stili di vita</h2>
 <asp:FormView ID="frmView" runat="server" DataKeyNames="IdxPaziente,DataVisita" DataSourceID="ods" OnModeChanged="frmView_ModeChanged" OnModeChanging="frmView_ModeChanging">

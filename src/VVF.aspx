@@ -1,4 +1,4 @@
-<%@ Page Title="Valutazione funzionale" Language="C#" MasterPageFile="~/BootStrap.master" Inherits="ScheMe.VVF" %>
+<%@ Page Title="Valutazione funzionale" Language="C#" MasterPageFile="~/BootStrap.master" AutoEventWireup="true" CodeBehind="VVF.aspx.cs" Inherits="ScheMe.VVF" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Valutazione funzionale</h2>
 <asp:FormView ID="frmView" runat="server" DataKeyNames="IdxPaziente,DataVisita" DataSourceID="ods" OnModeChanged="frmView_ModeChanged" OnModeChanging="frmView_ModeChanging">

@@ -1,4 +1,4 @@
-<%@ Page Title="Dati antropometrici" Language="C#" MasterPageFile="~/BootStrap.master" Inherits="ScheMe.VVFAnz" %>
+<%@ Page Title="Dati antropometrici" Language="C#" MasterPageFile="~/BootStrap.master" AutoEventWireup="true" CodeBehind="VVFAnz.aspx.cs" Inherits="ScheMe.VVFAnz" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
 <h2>Dati antropometrici</h2>
 <asp:FormView ID="frmView" runat="server" DataKeyNames="IdxPaziente,DataVisita" DataSourceID="ods" OnModeChanged="frmView_ModeChanged" OnModeChanging="frmView_ModeChanging" OnItemCreated="frmView_ItemCreated">

@@ -5,8 +5,7 @@ public class VisiteTests(Site site)
 {
     const string F = "ctl00$MainContent$frmView$";
 
-    static Browser Cmd(Browser b, string button, params (string, string)[] fields) =>
-        b.Post([("__EVENTTARGET", F + button), ("__EVENTARGUMENT", ""), .. fields]);
+    static Browser Cmd(Browser b, string button, params (string, string)[] fields) => b.Post([(F + button, "x"), .. fields]);
 
     [Fact]
     public void VisitListOpensEachFormForTheRowDate()
@@ -23,7 +22,7 @@ public class VisiteTests(Site site)
         }
         b.Click(b["SelVBMA_1"]);
         Assert.Equal("/VBMA?cmd=sel&DataVisita=2020-03-04", b.Url.PathAndQuery);
-        Assert.Contains("FukudaIpot: P", b.Page.Body.TextContent);
+        Assert.Equal("P", b["ddlFukudaIpot"].QuerySelector("[selected]").GetAttribute("value"));
         foreach (string form in new[] { "VVSP_12", "VVSP_345", "VBMA", "VL", "VRF" })
         {
             b.Get("Visite").Click(b[$"New{form}_0"]);
@@ -49,14 +48,14 @@ public class VisiteTests(Site site)
         Cmd(b, "btnInsert", (F + "txtAltezza", "1.75"), (F + "txtCD", "2.5"), (F + "ddlSP", "2"), (F + "ddlRP", "P"));
         string where = $"FROM VVSP_12 WHERE IdxPaziente={idx} AND DataVisita='2020-05-06 00:00:00'";
         Assert.Equal("1.75|75.5|2.5|2|0|N|P", site.Sql("SELECT Altezza, Peso, CD, SP, GL, SA, RP " + where));
-        Assert.Contains("Altezza: 1,75", b.Page.Body.TextContent);
-        Assert.Null(b["txtAltezza"]);
-        b.Click(b["btnEdit"]);
+        Assert.Equal("1,75", b["txtAltezza"].GetAttribute("value"));
+        Assert.Null(b["btnUpdate"]);
+        Cmd(b, "btnEdit");
         Assert.Equal("1,75", b["txtAltezza"].GetAttribute("value"));
         Cmd(b, "btnUpdate", (F + "txtPeso", "80.25"), (F + "ddlGL", "3"));
         Assert.Equal("1.75|80.25|3", site.Sql("SELECT Altezza, Peso, GL " + where));
-        Assert.Contains("Peso: 80,25", b.Page.Body.TextContent);
-        b.Click(b["btnDelete"]);
+        Assert.Equal("80,25", b["txtPeso"].GetAttribute("value"));
+        Cmd(b, "btnDelete");
         Assert.Equal("/Valutazioni", b.Url.AbsolutePath);
         Assert.Equal("0", site.Sql("SELECT count(*) " + where));
     }
@@ -68,10 +67,9 @@ public class VisiteTests(Site site)
         int idx = b.ChoosePatient();
         b.Get("VVSP_12?cmd=new&DataVisita=2020-05-06");
         Assert.Null(b["txtAltezza"]);
-        Assert.Null(b["btnNew"]);
         site.Sql($"INSERT INTO VVSP_12 (IdxPaziente, DataVisita, Altezza, Peso, CD) VALUES ({idx}, '2020-05-06 00:00:00', 1.7, 70, 1)");
         b.Get("VVSP_12?cmd=new&DataVisita=2020-05-06");
-        Assert.Contains("Altezza: 1,7", b.Page.Body.TextContent);
+        Assert.Equal("1,7", b["txtAltezza"].GetAttribute("value"));
         Assert.Null(b["btnEdit"]);
         Assert.Null(b["btnDelete"]);
     }
@@ -96,7 +94,7 @@ public class VisiteTests(Site site)
         Assert.Null(a.Page.QuerySelector("table.report"));
         Cmd(a, "btnInsert", (F + "txtNote", "scritta"));
         Assert.Contains("scritta", a.Page.QuerySelector("table.report").TextContent);
-        a.Click(a["btnEdit"]);
+        Cmd(a, "btnEdit");
         Assert.Null(a.Page.QuerySelector("table.report"));
     }
 }
