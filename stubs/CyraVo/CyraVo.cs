@@ -93,7 +93,7 @@ namespace CyraVo
             catch { return ""; }
         }
 
-        public static string encodeKey(string key)
+        internal static string encodeKey(string key)
         {
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(key));
         }

@@ -28,7 +28,7 @@ namespace System.Web.Optimization
         }
 
         /// <summary>file esistenti del bundle, con {version} e * sostituiti da quanto trovato</summary>
-        public IEnumerable<string> ExistingFiles()
+        internal IEnumerable<string> ExistingFiles()
         {
             foreach (string f in files)
             {
@@ -51,7 +51,7 @@ namespace System.Web.Optimization
 
     public class BundleCollection : List<Bundle>
     {
-        public Bundle GetBundleFor(string virtualPath)
+        internal Bundle GetBundleFor(string virtualPath)
         {
             return this.FirstOrDefault(b => b.Path.Equals(virtualPath, StringComparison.OrdinalIgnoreCase));
         }

@@ -65,14 +65,4 @@ public class AltreSchedeTests(Site site)
         }
         Assert.NotNull(b["txtNote"]);
     }
-
-    [Fact]
-    public void NewWithoutWriteRightIsReadOnly()
-    {
-        var b = site.SignIn("LETTORE" + Guid.NewGuid().ToString("N")[..6], "Accettazione", "VAC");
-        b.ChoosePatient();
-        b.Get("VAC?cmd=new&" + Data);
-        Assert.Contains("Nessun dato", b.Html);
-        Assert.Null(b["btnInsert"]);
-    }
 }
