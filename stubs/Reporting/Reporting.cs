@@ -1,5 +1,6 @@
 // Stand-in for Microsoft.Reporting.WebForms (a report renderer, not served here and not rebuilt):
-// the ReportViewer renders each data source as an HTML table and lists the report parameters.
+// the ReportViewer renders each data source as an HTML table and lists the report parameters; it keeps its
+// report between postbacks of the same page.
 // No .rdlc file is read.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -53,7 +54,20 @@ namespace Microsoft.Reporting.WebForms
     public class ReportViewer : WebControl
     {
         public ProcessingMode ProcessingMode { get; set; }
-        public LocalReport LocalReport { get; } = new LocalReport();
+        private LocalReport localReport;
+
+        /// <summary>il report, tenuto in sessione tra i postback della stessa pagina (una nuova richiesta ne apre uno vuoto)</summary>
+        public LocalReport LocalReport
+        {
+            get
+            {
+                if (localReport != null) return localReport;
+                string key = "ReportViewer:" + UniqueID;
+                localReport = Page.IsPostBack ? Page.Session[key] as LocalReport : null;
+                if (localReport == null) Page.Session[key] = localReport = new LocalReport();
+                return localReport;
+            }
+        }
 
         protected override void RenderContents(HtmlTextWriter w)
         {

@@ -8,7 +8,7 @@ namespace ScheMe.Tests;
 /// <summary>
 /// Posts back like a browser: keeps the cookies and sends the form's fields (hidden fields such as
 /// __VIEWSTATE and __EVENTVALIDATION, text boxes, checked boxes, selected options) with a button's
-/// name or __EVENTTARGET/__EVENTARGUMENT.
+/// name or __EVENTTARGET/__EVENTARGUMENT; with __ASYNCPOST, as an asynchronous postback (the page is then the delta's markup).
 /// </summary>
 public sealed class Browser
 {
@@ -66,7 +66,9 @@ public sealed class Browser
             multipart.Add(file);
             content = multipart;
         }
-        return Send(new HttpRequestMessage(HttpMethod.Post, new Uri(Url, form.GetAttribute("action"))) { Content = content });
+        var request = new HttpRequestMessage(HttpMethod.Post, new Uri(Url, form.GetAttribute("action"))) { Content = content };
+        if (changes.Any(c => c.Name == "__ASYNCPOST")) request.Headers.Add("X-MicrosoftAjax", "Delta=true");
+        return Send(request);
     }
 
     /// <summary>Clicks a link button or a grid command: __doPostBack(target, argument) of the element's href.</summary>

@@ -1,9 +1,11 @@
+using System.Text.RegularExpressions;
+
 namespace ScheMe.Tests;
 
 [Collection("site")]
 public class VisiteTests(Site site)
 {
-    const string F = "ctl00$MainContent$frmView$";
+    const string F = "ctl00$MainContent$frmView$", Timer = "ctl00$mod_top$Timer1";
 
     static Browser Cmd(Browser b, string button, params (string, string)[] fields) => b.Post([(F + button, "x"), .. fields]);
 
@@ -83,10 +85,15 @@ public class VisiteTests(Site site)
             site.Sql($"INSERT INTO VVSP_12 (IdxPaziente, DataVisita, Altezza, CD) VALUES ({idx}, '2020-07-08 00:00:00', 1.75, 3);"
                 + $"INSERT INTO VL VALUES ({idx}, '2020-07-08 00:00:00', 'nota lab');INSERT INTO VRF VALUES ({idx}, '2020-07-08 00:00:00', 'nota rf')");
             b.Get("VRF?cmd=sel&DataVisita=2020-07-08");
-            var report = b.Page.QuerySelector("table.report").TextContent;
-            foreach (string v in new[] { site.Sql($"SELECT Cognome FROM AnagPazienti WHERE IdxPaziente={idx}"), "1,75", "nota lab", "nota rf" })
-                Assert.Contains(v, report);
-            Assert.Equal("PrintPage=" + page, b.Page.QuerySelector("ul.report-parameters").TextContent);
+            // then mod_top's Timer1 ticks: an asynchronous postback of the ScriptManager, answered with the panels' markup
+            foreach (bool tick in new[] { false, true })
+            {
+                if (tick) b.Post((Regex.Match(b.Html, @"_initialize\('([^']+)'").Groups[1].Value, "ctl00$upHead|" + Timer), ("__EVENTTARGET", Timer), ("__ASYNCPOST", "true"));
+                var report = b.Page.QuerySelector("table.report").TextContent;
+                foreach (string v in new[] { site.Sql($"SELECT Cognome FROM AnagPazienti WHERE IdxPaziente={idx}"), "1,75", "nota lab", "nota rf" })
+                    Assert.Contains(v, report);
+                Assert.Equal("PrintPage=" + page, b.Page.QuerySelector("ul.report-parameters").TextContent);
+            }
         }
         var a = site.SignIn();
         a.ChoosePatient();
