@@ -31,16 +31,16 @@ public class AccettazioneTests(Site site)
         var b = site.SignIn().Get("Accettazione").Post((M + "txtSearch", s));
         Assert.Equal([s + "a", s + "b"], Rows(b));
         Assert.Contains(new string('x', 40) + "[...]</td>", b.Html);
-        Assert.Contains("aspNetDisabled", b["ddlFiltDue"].ClassName);
+        Assert.True(b["ddlFiltDue"].HasAttribute("disabled"));
         Change(b, "ddlFiltUno", "AMB");
         Assert.Equal([s + "a"], Rows(b));
-        Assert.DoesNotContain("aspNetDisabled", b["ddlFiltDue"].ClassName);
+        Assert.False(b["ddlFiltDue"].HasAttribute("disabled"));
         Assert.Equal(["*", "AMB-CAR", "AMB-NEU"], ((IHtmlSelectElement)b["ddlFiltDue"]).Options.Select(o => o.Value));
         Assert.Empty(Rows(Change(b, "ddlFiltDue", "AMB-NEU")));
         Assert.Equal([s + "a"], Rows(Change(b, "ddlFiltDue", "AMB-CAR")));
         Change(b, "ddlFiltUno", "*");
         Assert.Equal([s + "a", s + "b"], Rows(b));
-        Assert.Contains("aspNetDisabled", b["ddlFiltDue"].ClassName);
+        Assert.True(b["ddlFiltDue"].HasAttribute("disabled"));
     }
 
     [Fact]
