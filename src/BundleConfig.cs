@@ -44,6 +44,10 @@ namespace ScheMe
             bundles.Add(new ScriptBundle("~/bundles/jquerymobile").Include(
                         "~/Scripts/jquery.mobile-{version}.js"));
 
+            bundles.Add(new StyleBundle("~/Content/css").Include("~/Content/Site.css"));
+            bundles.Add(new StyleBundle("~/Content/bootstrap").Include("~/Content/bootstrap.css"));
+            bundles.Add(new StyleBundle("~/Content/jquerymobile").Include("~/Content/jquery.mobile-{version}.css"));
+
             BundleTable.EnableOptimizations = true;
             
         }

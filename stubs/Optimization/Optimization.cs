@@ -49,6 +49,11 @@ namespace System.Web.Optimization
         public ScriptBundle(string virtualPath) : base(virtualPath) { }
     }
 
+    public class StyleBundle : Bundle
+    {
+        public StyleBundle(string virtualPath) : base(virtualPath) { }
+    }
+
     public class BundleCollection : List<Bundle>
     {
         internal Bundle GetBundleFor(string virtualPath)

@@ -1,3 +1,5 @@
+using System.Net;
+
 namespace ScheMe.Tests;
 
 [Collection("site")]
@@ -32,6 +34,11 @@ public class LayoutTests(Site site)
             var links = b.Get(page)["divFooterMenu"].QuerySelectorAll("a");
             Assert.Equal(["Accettazione", "Visite", "Valutazioni", "Attivita"], links.Select(a => a.TextContent));
             Assert.All(links, a => Assert.Equal(a.TextContent != "Accettazione", a.ClassName.Contains("disabled")));
+            // the master's stylesheet makes those items grey and not clickable
+            var sheets = b.Page.QuerySelectorAll("link[rel=stylesheet]").Select(l => l.GetAttribute("href")).ToList();
+            Assert.Equal(["/Content/Site.css"], sheets);
+            Assert.Equal(HttpStatusCode.OK, b.Get(sheets[0][1..]).Response.StatusCode);
+            Assert.Contains(".disabled, .ui-state-disabled { opacity: .4; pointer-events: none;", b.Response.Content.ReadAsStringAsync().Result);
         }
         b.ChoosePatient();
         Assert.DoesNotContain("disabled", b["divFooterMenu"].InnerHtml);
