@@ -25,6 +25,10 @@ namespace ScheMe.WebUserControls
 
         protected void Upload(object sender, EventArgs e)
         {
+            if (!FileUpload1.HasFile)
+            {
+                return;
+            }
             string filename = Path.GetFileName(FileUpload1.PostedFile.FileName);
             string contentType = FileUpload1.PostedFile.ContentType;
             string Gruppo = ML.StringSessionObj("Gruppo");

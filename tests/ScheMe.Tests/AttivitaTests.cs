@@ -47,11 +47,13 @@ public class AttivitaTests(Site site)
         b.Post((P + "btnCancel", "Annulla"));
         Assert.Null(b["FileUpload1"]);
         b.Click(b.Page.QuerySelectorAll("a").Single(a => a.TextContent == "Sostituisci"));
+        Upload(b, [], "", "application/octet-stream"); // no file chosen: the row stays as it is
         Upload(b, [3], second, "text/csv");
         Assert.Equal($"1|{second}|text/csv|03", site.Sql($"SELECT count(*), FileName, ContentType, hex(Data) FROM tblFiles WHERE IdxPaziente={idx}"));
         Upload(b.Post((P + "btnAdd", "Nuovo")), [4], first, "text/plain");
         b.Click(b.Page.QuerySelectorAll("a").First(a => a.TextContent == "Sostituisci"));
         b.Post((P + "btnCancel", "Annulla")).Post((P + "btnAdd", "Nuovo"));
+        Upload(b, [], "", "application/octet-stream");
         Upload(b, [5], Name(".txt"), "text/plain");
         Assert.Equal("3", site.Sql($"SELECT count(*) FROM tblFiles WHERE IdxPaziente={idx}"));
     }
