@@ -4,6 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using CyraVo;
 using CyraVo.memLayer;
+using CyraVo.logger;
 using System.IO;
 using ScheMe_Data;
 
@@ -49,7 +50,11 @@ namespace ScheMe.WebUserControls
                             DtProxy.man.taFile.UpdateQuery(Gruppo, idxPaziente, filename, contentType, bytes, idxFile);
                             
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            lg.scriviLog(string.Format("Errore in aggiornamento file:{0}{1}", Environment.NewLine, ex), tipoLog.Exception);
+                            return;
+                        }
                     }
                     else
                     {
