@@ -81,7 +81,7 @@ namespace ScheMe.WebUserControls
             Response.Charset = "";
             Response.Cache.SetCacheability(HttpCacheability.NoCache);
             Response.ContentType = contentType;
-            Response.AppendHeader("Content-Disposition", "attachment; filename=" + fileName);
+            Response.AppendHeader("Content-Disposition", "attachment; filename*=UTF-8''" + Uri.EscapeDataString(fileName));
             Response.BinaryWrite(bytes);
             Response.Flush();
             Response.End();

@@ -32,7 +32,7 @@ public class AttivitaTests(Site site)
         b.Click(Link(b, name));
         Assert.Equal(bytes, b.Response.Content.ReadAsByteArrayAsync().Result);
         Assert.Equal("application/pdf", b.Response.Content.Headers.ContentType.MediaType);
-        Assert.Equal(name, b.Response.Content.Headers.ContentDisposition.FileName);
+        Assert.Equal(name, b.Response.Content.Headers.ContentDisposition.FileNameStar);
     }
 
     [Fact]
