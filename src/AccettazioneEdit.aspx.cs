@@ -148,7 +148,6 @@ namespace ScheMe
                 ddlFiltDue.Enabled = (currFiltUno != "*");
                 ddlFiltDue.DataBind();
                 ddlFiltDue.SelectedValue = currFiltDue;
-                ddlFiltDue.Enabled = true;
             }
         }
 
