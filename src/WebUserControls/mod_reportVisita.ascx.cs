@@ -30,7 +30,7 @@ namespace ScheMe.WebUserControls
             DateTime dataVisita = DateTime.Now;
             try
             {
-                dataVisita = Convert.ToDateTime(Request.QueryString["DataVisita"]);
+                dataVisita = DateTime.Parse(Request.QueryString["DataVisita"]);
             }
             catch { }
 
