@@ -35,9 +35,7 @@ namespace ScheMe.WebUserControls
             catch { }
 
             rv1.ReportPath = string.Format("{0}\\ReportVisita.rdlc", ML.CRS("ReportBasePath"));
-            DataTable dtx = new DataTable();
-
-            dtx = DtProxy.man.taRepVis.GetData(ML.IntSessionObj("IdxPaziente"), dataVisita);
+            DataTable dtx = DtProxy.man.taRepVis.GetData(ML.IntSessionObj("IdxPaziente"), dataVisita);
             rv1.DataSources.Clear();
 
             rv1.DataSources.Add(new ReportDataSource("dsValue", dtx));
