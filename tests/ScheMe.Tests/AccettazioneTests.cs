@@ -53,6 +53,7 @@ public class AccettazioneTests(Site site)
         b.Click(b["lbtnEdit_0"]);
         Assert.Equal($"/AccettazioneEdit?IdxPaziente={id}&selFiltUno=*&selFiltDue=*", b.Url.PathAndQuery);
         Assert.Equal(s, b["txtCognome"].GetAttribute("value"));
+        Assert.True(b["ddlFiltDue"].HasAttribute("disabled")); // no labels: the first filter is '*'
     }
 
     [Fact]
